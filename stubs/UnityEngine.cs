@@ -231,7 +231,7 @@ namespace UnityEngine {
 				if (script.started)
 					Call (script, "Update", new object[0]);
 			foreach (Routine routine in routines.ToArray ())
-				if (!routine.owner.destroyed && routine.resumeAt <= time + 1e-6)
+				if (routine.resumeAt <= time + 1e-6)
 					Step (routine);
 			if (pending >= 0)
 				Load (pending);
