@@ -216,7 +216,6 @@ public class scene2e : MonoBehaviour
 			iTween.LoopType.pingPong
 		}));
 		GameObject.Find("off").GetComponent<SpriteRenderer>().enabled = true;
-		yield break;
 	}
 
 	private IEnumerator creabtn()
@@ -240,7 +239,6 @@ public class scene2e : MonoBehaviour
 		}));
 		yield return new WaitForSeconds(2f);
 		GameObject.Find("handa3").GetComponent<SpriteRenderer>().enabled = true;
-		yield break;
 	}
 
 	private IEnumerator buttoncre()
@@ -355,7 +353,6 @@ public class scene2e : MonoBehaviour
 		yield return new WaitForSeconds(1f);
 		GameObject.Find("gisund").GetComponent<AudioSource>().Stop();
 		GameObject.Find("g1").GetComponent<ParticleSystem>().Stop();
-		yield break;
 	}
 
 	private IEnumerator stone()
@@ -382,7 +379,6 @@ public class scene2e : MonoBehaviour
 		GameObject.Find("stonemach").GetComponent<BoxCollider>().enabled = true;
 		yield return new WaitForSeconds(2f);
 		GameObject.Find("handa3").GetComponent<SpriteRenderer>().enabled = true;
-		yield break;
 	}
 
 	private IEnumerator stonemachm()
@@ -731,7 +727,6 @@ public class scene2e : MonoBehaviour
 		yield return new WaitForSeconds(1f);
 		GameObject.Find("gisund").GetComponent<AudioSource>().Stop();
 		GameObject.Find("g1").GetComponent<ParticleSystem>().Stop();
-		yield break;
 	}
 
 	private IEnumerator flowe()
@@ -789,7 +784,6 @@ public class scene2e : MonoBehaviour
 			yield return new WaitForSeconds(1f);
 			GameObject.Find("flower3").GetComponent<BoxCollider>().enabled = true;
 		}
-		yield break;
 	}
 
 	public void nextphase()

@@ -8,10 +8,6 @@ public class Scene2f : MonoBehaviour {
 
 	static int x = 0;
 
-	public Scene2f()
-    {
-	}
-
     void Start()
     {
         x = 0;

@@ -13,7 +13,7 @@ public class Scene4 : MonoBehaviour
     static int zz = 0;
     public GameObject eye1;
     public GameObject eye2;
-    int wounter;
+    int counter;
     public Text t1; 
     static int cou;
     public int check;
@@ -32,7 +32,7 @@ public class Scene4 : MonoBehaviour
     void Start()
     {
         zz = 0;
-        wounter = 0;
+        counter = 0;
         cou = 0;
         check = 0;
         check3 = 0;
@@ -280,8 +280,7 @@ public class Scene4 : MonoBehaviour
                     break;
             }
             
-            string myString = t1.text;
-            check3 = int.Parse(myString);
+            check3 = int.Parse(t1.text);
            
             if (check3 == 5 && help == 1 && qqcount == 2)
             {
@@ -366,8 +365,7 @@ public class Scene4 : MonoBehaviour
 
             }
 
-            string myString = t1.text;
-            check = int.Parse(myString);
+            check = int.Parse(t1.text);
            
             if (check == 20 && check3 == 2 && q1 == 0)
             {

@@ -10,7 +10,7 @@ static int count1=0;
 	void Start ()
 	
 	{
-		StartCoroutine(("come"));
+		StartCoroutine("come");
 	GameObject.Find("tk2dCamera").GetComponent<tk2dCamera>().CurrentResolutionOverride.autoScaleMode = tk2dCameraResolutionOverride.AutoScaleMode.StretchToFit;
 
 		

@@ -3,10 +3,6 @@ using System.Collections;
 
 using UnityEngine.SceneManagement;
 
-
-
-using UnityEngine.SceneManagement;
-
 public class scene1b : MonoBehaviour {
 	public GameObject h2;
 	public GameObject h1;
