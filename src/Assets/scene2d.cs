@@ -6,23 +6,23 @@ public class scene2d : MonoBehaviour {
 
 	// Use this for initialization
 	void Start () {
-		aa1 = 0;
+		count = 0;
 		GameObject.Find ("tk2dCamera").GetComponent<tk2dCamera>().CurrentResolutionOverride.autoScaleMode=tk2dCameraResolutionOverride.AutoScaleMode.StretchToFit;
 		TeldetixAli.ShowAddBanner (TeldetixAli.TeldetixAdPostion.BottomRight);
-		aa2 = 0;
-		aa3 = 0;
+		count1 = 0;
+		count2 = 0;
 			 GameObject.Find ("off").GetComponent<tk2dButton> ().enabled = true; 
 			GameObject.Find ("hand0").GetComponent<SpriteRenderer> ().enabled =true;
 			iTween.ScaleTo (GameObject.Find ("hand0"),iTween.Hash("x",1.2f,"y",1.2f,"time",2.0f,"islocal",true,"easetype",iTween.EaseType.linear,"looptype",iTween.LoopType.pingPong));
 	}
-	static int aa1=0;
+	static int count=0;
 	IEnumerator on()
 	{ 
 		GameObject.Find ("clicksound").GetComponent<AudioSource>().Play ();
 	
 		
-		aa1 = aa1 + 1;
-		if (aa1 == 1) {
+		count = count + 1;
+		if (count == 1) {
 			 GameObject.Find ("off").GetComponent<SpriteRenderer> ().enabled = false;
 			 GameObject.Find ("off").GetComponent<tk2dButton> ().enabled = false; 
 			GameObject.Find ("hand0").GetComponent<SpriteRenderer> ().enabled =false;
@@ -36,7 +36,7 @@ public class scene2d : MonoBehaviour {
 			GameObject.Find ("hand0").GetComponent<SpriteRenderer> ().enabled =true;
 			iTween.ScaleTo (GameObject.Find ("hand0"),iTween.Hash("x",1.2f,"y",1.2f,"time",2.0f,"islocal",true,"easetype",iTween.EaseType.linear,"looptype",iTween.LoopType.pingPong));
 		}
-		if (aa1 == 2) {
+		if (count == 2) {
 			 GameObject.Find ("off").GetComponent<SpriteRenderer> ().enabled = false;
 			 GameObject.Find ("off").GetComponent<tk2dButton> ().enabled = false; 
 			GameObject.Find ("hand0").GetComponent<SpriteRenderer> ().enabled =false;
@@ -49,7 +49,7 @@ public class scene2d : MonoBehaviour {
 			GameObject.Find ("hand1").GetComponent<SpriteRenderer> ().enabled =true;
 			iTween.ScaleTo (GameObject.Find ("hand1"),iTween.Hash("x",1.2f,"y",1.2f,"time",2.0f,"islocal",true,"easetype",iTween.EaseType.linear,"looptype",iTween.LoopType.pingPong));
 		}
-		if (aa1 == 3) {
+		if (count == 3) {
 			 GameObject.Find ("off").GetComponent<SpriteRenderer> ().enabled = false;
 			 GameObject.Find ("off").GetComponent<tk2dButton> ().enabled = false; 
 			GameObject.Find ("hand0").GetComponent<SpriteRenderer> ().enabled =false;
@@ -62,7 +62,7 @@ public class scene2d : MonoBehaviour {
 			 GameObject.Find ("hand1").GetComponent<SpriteRenderer> ().enabled =true;
 			iTween.ScaleTo (GameObject.Find ("hand1"),iTween.Hash("x",1.2f,"y",1.2f,"time",2.0f,"islocal",true,"easetype",iTween.EaseType.linear,"looptype",iTween.LoopType.pingPong));
 		}
-		if (aa1 == 4) {
+		if (count == 4) {
 			 GameObject.Find ("off").GetComponent<SpriteRenderer> ().enabled = false;
 			 GameObject.Find ("off").GetComponent<tk2dButton> ().enabled = false; 
 			GameObject.Find ("hand0").GetComponent<SpriteRenderer> ().enabled =false;
@@ -81,14 +81,14 @@ public class scene2d : MonoBehaviour {
 		}
 		
 	}
-	static int aa2=0;
+	static int count1=0;
 	IEnumerator onh()
 	{ 
 		GameObject.Find ("clicksound").GetComponent<AudioSource>().Play ();
 		
 		
-		aa2 = aa2 + 1;
-		if (aa2 == 1) {
+		count1 = count1 + 1;
+		if (count1 == 1) {
 			yield return new WaitForSeconds(0.01f);
 			 GameObject.Find ("onh").GetComponent<tk2dButton> ().enabled = false;
 			 GameObject.Find ("hand1").GetComponent<SpriteRenderer> ().enabled =false;
@@ -113,7 +113,7 @@ public class scene2d : MonoBehaviour {
 			iTween.MoveTo(GameObject.Find ("pan"),iTween.Hash("x",-8.36f,"y",0.37f,"time",2.0f,"islocal",true,"easetype",iTween.EaseType.linear));
 		
 		}
-		if (aa2 == 2) {
+		if (count1 == 2) {
 			yield return new WaitForSeconds(0.01f);
 			GameObject.Find ("s1").GetComponent<ParticleSystem> ().Stop ();
 			GameObject.Find ("s1soun").GetComponent<AudioSource>().Stop();
@@ -137,13 +137,13 @@ public class scene2d : MonoBehaviour {
 			iTween.MoveTo(GameObject.Find ("pan1"),iTween.Hash("x",-8.36f,"y",0.37f,"time",2.0f,"islocal",true,"easetype",iTween.EaseType.linear));
 		}
 	}
-	static int aa3=0;
+	static int count2=0;
 	IEnumerator offh()
 	{ 
 			GameObject.Find ("clicksound").GetComponent<AudioSource>().Play ();
 		
-			aa3 = aa3 + 1;
-		if (aa3 == 1) {
+			count2 = count2 + 1;
+		if (count2 == 1) {
 	
 			GameObject.Find ("dragsound").GetComponent<AudioSource>().Stop();
 			 GameObject.Find ("offh").GetComponent<tk2dButton> ().enabled = false;
@@ -162,7 +162,7 @@ public class scene2d : MonoBehaviour {
 			GameObject.Find ("s1soun").GetComponent<AudioSource>().Stop();
 			GameObject.Find ("s1").GetComponent<ParticleSystem> ().Stop ();
 		}
-		if (aa3 == 2) {
+		if (count2 == 2) {
 	
 			GameObject.Find ("dragsound").GetComponent<AudioSource>().Stop();
 			 GameObject.Find ("offh").GetComponent<tk2dButton> ().enabled = false;

@@ -5,18 +5,18 @@ using UnityEngine.SceneManagement;
 
 	public class Scene2 : MonoBehaviour {
 
-	static private int counq=0;
-	static private int counq1=0;
-	static private int counq2=0;
+	static private int count=0;
+	static private int count1=0;
+	static private int count2=0;
 	static private int of1=0;
 	static private int on1=0;
 	static private int w1=0;
 
 
 	void Start () {
-		counq=0;
-		counq1=0;
-		counq2=0;
+		count=0;
+		count1=0;
+		count2=0;
 		of1=0;
 		on1=0;
 		w1=0;
@@ -53,9 +53,9 @@ using UnityEngine.SceneManagement;
 
 			GameObject.Find ("fwheel").GetComponent<tk2dButton> ().enabled = false;
 		
-		counq ++;
+		count ++;
 
-		if (counq==1) {
+		if (count==1) {
 
 				GameObject.Find ("handc0").GetComponent<SpriteRenderer> ().enabled = false;
 
@@ -96,7 +96,7 @@ using UnityEngine.SceneManagement;
 				iTween.ScaleTo (GameObject.Find ("handc0"), iTween.Hash ("x", 1.2f, "y", 1.2f, "time", 2f, "islocal", true, "easetype", iTween.EaseType.linear, "looptype", iTween.LoopType.pingPong));
 			GameObject.Find ("fwheel").GetComponent<tk2dButton> ().enabled = true;
 		}
-		if (counq==2) {
+		if (count==2) {
 				GameObject.Find ("fp").GetComponent< ParticleSystem >().Stop ();
 				GameObject.Find ("saltsound").GetComponent< AudioSource >().Stop ();
 
@@ -134,10 +134,10 @@ using UnityEngine.SceneManagement;
 
 		GameObject.Find ("cwheel").GetComponent<tk2dButton> ().enabled = false;
 		
-		counq1 ++;
+		count1 ++;
 
 
-		if (counq1 == 1) {
+		if (count1 == 1) {
 				GameObject.Find ("handc1").GetComponent<SpriteRenderer> ().enabled = false;
 
 
@@ -177,7 +177,7 @@ using UnityEngine.SceneManagement;
 				iTween.ScaleTo (GameObject.Find ("handc1"), iTween.Hash ("x", 1.2f, "y", 1.2f, "time", 2f, "islocal", true, "easetype", iTween.EaseType.linear, "looptype", iTween.LoopType.pingPong));
 			GameObject.Find ("cwheel").GetComponent<tk2dButton> ().enabled = true;
 		}
-		if (counq1==2) {
+		if (count1==2) {
 				GameObject.Find ("cp").GetComponent< ParticleSystem >().Stop ();
 
 				GameObject.Find ("cheesesound").GetComponent< AudioSource >().Stop ();
@@ -218,9 +218,9 @@ using UnityEngine.SceneManagement;
 
 			GameObject.Find ("gwheel").GetComponent<tk2dButton> ().enabled = false;
 		
-		counq2 ++;
+		count2 ++;
 
-		if (counq2==1) {
+		if (count2==1) {
 
 				GameObject.Find ("handc2").GetComponent<SpriteRenderer> ().enabled = false;
 
@@ -262,7 +262,7 @@ using UnityEngine.SceneManagement;
 			GameObject.Find ("gwheel").GetComponent<tk2dButton> ().enabled = true;
 		}
 
-		if (counq2==2) {
+		if (count2==2) {
 				GameObject.Find ("cg").GetComponent< ParticleSystem >().Stop ();
 
 				GameObject.Find ("eggdrop").GetComponent< AudioSource >().Stop ();
