@@ -17,6 +17,7 @@ public class CakeTests {
 		Game.Play ("click on; wait 6.5; click offm; wait 6; click offm; wait 5.5; click on; wait 3; click onh; wait 7; " +
 			"click offh; wait 2; click on; wait 4");
 		Assert.Contains ("pos=(-0.12,0.05,0) scale=(1,0.52,1)", Game.Look ("mixst"));
+		Assert.False (GameManager.Instance.flour);
 		Assert.Equal (new[] { "scene2c" }, Game.Scenes (Game.Play ("click next; wait 0.1")));
 	}
 
@@ -24,7 +25,10 @@ public class CakeTests {
 	public void CakeStepThreeLaysTheCreamAndTheRibbon () {
 		Game.Start (7);
 		Game.Play ("click off; wait 4; click creamwheel; wait 9; click creamwheel; wait 3; click off; wait 4; click wheel1; " +
-			"wait 11.5; click wheel1; wait 4; click off; wait 8");
+			"wait 11.5; click wheel1; wait 4; click off; wait 1");
+		Assert.Contains ("sprite=false", Game.Look ("off"));
+		Game.Play ("wait 2.5");
+		Assert.Contains ("button=true", Game.Look ("next"));
 		Assert.Contains ("pos=(10.58,0.35,0)", Game.Look ("tray"));
 		Assert.Contains ("angle=90", Game.Look ("eh2"));
 		Assert.Equal (new[] { "scene2d" }, Game.Scenes (Game.Play ("click next; wait 0.1")));
@@ -43,7 +47,10 @@ public class CakeTests {
 	[Fact]
 	public void CakeStepFiveFillsTheCreamBarsPlacesTheStonesAndTheFlowers () {
 		Game.Start (9);
-		Game.Play ("click off; wait 3.5; click cream; wait 3; drag cr1 cr; click cr; wait 0.5");
+		Game.Play ("click off; wait 3.5; click cream; wait 3");
+		Assert.Contains ("sprite=true", Game.Look ("handa2"));
+		Game.Play ("drag cr1 cr; click cr; wait 0.5");
+		Assert.Contains ("sprite=false", Game.Look ("handa2"));
 		Assert.DoesNotContain ("sprite", Game.Look ("12"));
 		Assert.Matches ("fill=0\\.[3-6]", Game.Look ("I2"));
 		Game.Play ("wait 0.6");
@@ -54,6 +61,8 @@ public class CakeTests {
 			"drag flower4 flower1; click flower; wait 4; drag flower3 flower2");
 		Assert.Contains ("sprite=true", Game.Look ("53"));
 		Assert.Contains ("sprite=true", Game.Look ("sq2"));
+		Assert.Contains ("sprite=false", Game.Look ("handa1"));
+		Assert.DoesNotContain ("sprite=true", Game.Look ("handa3"));
 		Assert.Equal (new[] { "Scene2f" }, Game.Scenes (Game.Play ("click next; wait 0.1")));
 	}
 

@@ -28,5 +28,9 @@ public class CashierTests {
 		Game.Play ("click 2; click 0");
 		Assert.Contains ("text=\" 20\"", Game.Look ("t1"));
 		Assert.Contains ("button=true", Game.Look ("+"));
+
+		Game.Load (14);
+		Game.Play (FirstScan + "; click 5");
+		Assert.Contains ("button=false", Game.Look ("+"));
 	}
 }

@@ -238,7 +238,7 @@ public class scene2e : MonoBehaviour
 			iTween.EaseType.linear
 		}));
 		yield return new WaitForSeconds(2f);
-		GameObject.Find("handa3").GetComponent<SpriteRenderer>().enabled = true;
+		GameObject.Find("handa2").GetComponent<SpriteRenderer>().enabled = true;
 	}
 
 	private IEnumerator buttoncre()
@@ -378,7 +378,7 @@ public class scene2e : MonoBehaviour
 		}));
 		GameObject.Find("stonemach").GetComponent<BoxCollider>().enabled = true;
 		yield return new WaitForSeconds(2f);
-		GameObject.Find("handa3").GetComponent<SpriteRenderer>().enabled = true;
+		GameObject.Find("handa1").GetComponent<SpriteRenderer>().enabled = true;
 	}
 
 	private IEnumerator stonemachm()

@@ -45,6 +45,7 @@ public class Scene4 : MonoBehaviour
         word2 = 0;
         total = 0;
         total1 = 0;
+        qqcount = 0;
         GameObject.Find("tk2dCamera").GetComponent<tk2dCamera>().CurrentResolutionOverride.autoScaleMode = tk2dCameraResolutionOverride.AutoScaleMode.StretchToFit;
         DorbeVan.ShowAddBanner(DorbeVan.TeldetixAdPostion.Bottom);
         StartCoroutine("start");

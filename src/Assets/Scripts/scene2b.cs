@@ -297,7 +297,7 @@ public class scene2b : MonoBehaviour
 	void Update () {
 		if(GameManager.Instance.flour){
 			GameObject.Find("flour").GetComponent<SpriteRenderer>().color = new Color(1,1,1,GameObject.Find("flour").GetComponent<SpriteRenderer>().color.a - 0.003f);
-		if(GameObject.Find("flour").GetComponent<SpriteRenderer>().color.a >= 1.0f)
+		if(GameObject.Find("flour").GetComponent<SpriteRenderer>().color.a <= 0f)
 		{GameManager.Instance.flour=false;}
 		GameObject.Find("egg-yalk").GetComponent<SpriteRenderer>().color = new Color(1,1,1,GameObject.Find("egg-yalk").GetComponent<SpriteRenderer>().color.a - 0.003f);
 		GameObject.Find("chees2").GetComponent<SpriteRenderer>().color = new Color(1,1,1,GameObject.Find("chees2").GetComponent<SpriteRenderer>().color.a - 0.003f);
@@ -310,7 +310,7 @@ public class scene2b : MonoBehaviour
 		
 		if(GameManager.Instance.flour1){
 			GameObject.Find("flour1").GetComponent<SpriteRenderer>().color = new Color(1,1,1,GameObject.Find("flour1").GetComponent<SpriteRenderer>().color.a - 0.003f);
-		if(GameObject.Find("flour1").GetComponent<SpriteRenderer>().color.a >= 1.0f)
+		if(GameObject.Find("flour1").GetComponent<SpriteRenderer>().color.a <= 0f)
 		{GameManager.Instance.flour1=false;}
 		GameObject.Find("egg-yalk11").GetComponent<SpriteRenderer>().color = new Color(1,1,1,GameObject.Find("egg-yalk11").GetComponent<SpriteRenderer>().color.a - 0.003f);
 		GameObject.Find("chees12").GetComponent<SpriteRenderer>().color = new Color(1,1,1,GameObject.Find("chees12").GetComponent<SpriteRenderer>().color.a - 0.003f);

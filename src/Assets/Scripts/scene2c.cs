@@ -91,10 +91,8 @@ public class scene2c : MonoBehaviour
 					("x", 10.58f, "y", 0.3487401f, "time", 2f, "islocal", true, "easetype", iTween.EaseType.linear));
 					iTween.MoveTo (GameObject.Find ("line-copy"), iTween.Hash 
 					("x", 9.24f, "y", 0.69f, "time", 2f, "islocal", true, "easetype", iTween.EaseType.linear));
-					GameObject.Find ("off").GetComponent<SpriteRenderer> ().enabled = true;
 					yield return new WaitForSeconds (3f);
 				
-					yield return new WaitForSeconds (3f);
 					GameObject.Find ("off").GetComponent<SpriteRenderer> ().enabled = true;
 					GameObject.Find ("next").GetComponent<SpriteRenderer> ().enabled = true;
 					GameObject.Find ("next").GetComponent<tk2dButton> ().enabled = true;
